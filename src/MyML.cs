@@ -295,9 +295,9 @@ namespace Lssvr_Program_Version1
                 Recall = TP / (TP + FN);
             }
             else Recall = -1000;
-            if (TN + FN != 0)
+            if (TN + FP != 0)
             {
-                Specificity = TN / (TN + FN);
+                Specificity = TN / (TN + FP);
             }
             else Specificity = -1000;
             if (((2 * TP) + FP + FN) != 0)
@@ -1270,10 +1270,10 @@ namespace Lssvr_Program_Version1
         /// <summary>
         /// Compute the coefficient of determination (R square)
         /// </summary>
-        /// <param name="Y_O">output of the estimator</param>
         /// <param name="Data_Y">Actual Y value</param>
+        /// <param name="Y_O">output of the estimator</param>
         /// <returns></returns>
-        public static double ComputeRSquare(double[,] Y_O, double[,] Data_Y)
+        public static double ComputeRSquare(double[,] Data_Y, double[,] Y_O)
         {
 
 
@@ -1283,7 +1283,7 @@ namespace Lssvr_Program_Version1
             {
                 Yhat2 += Data_Y[i, 0];
             }
-            // The average is taken over Data_Y, which is the second argument.
+            // The average is taken over Data_Y, the actual values, which is the first argument.
             double Yhat = Yhat2 / Data_Y.GetLength(0);
 
             //Step 2: Find total sum of squares
