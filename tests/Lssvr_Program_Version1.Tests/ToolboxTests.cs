@@ -77,10 +77,11 @@ namespace Lssvr_Program_Version1.Tests
 
             double[] targets = MyMatrix.ExtractMatrixColumn(data, 2).Cast<double>().OrderBy(y => y).ToArray();
             Assert.Equal(MyMatrix.ComputeVectorMean(targets), MeanData[2], 12);
-            Assert.Equal(0, MyMatrix.ComputeVectorMean(Ytr.Cast<double>().Concat(Yte.Cast<double>()).ToArray()), 12);
-            Assert.Equal(1, MyMatrix.ComputeVectorStd(Xtr.Cast<double>().Where((x, k) => k % 2 == 0).Concat(Xte.Cast<double>().Where((x, k) => k % 2 == 0)).ToArray()), 12);
-            double[] restored = MyML.ConvertOutputToOriginalRange(MeanData, StdData, Ytr).Cast<double>()
-                .Concat(MyML.ConvertOutputToOriginalRange(MeanData, StdData, Yte).Cast<double>()).OrderBy(y => y).ToArray();
+            double[] firstFeature = MyMatrix.ExtractMatrixColumn(MyMatrix.Append_Two_Matrix_Yaxis(Xtr, Xte), 0).Cast<double>().ToArray();
+            Assert.Equal(0, MyMatrix.ComputeVectorMean(firstFeature), 12);
+            Assert.Equal(1, MyMatrix.ComputeVectorStd(firstFeature), 12);
+            double[] restored = MyML.ConvertOutputToOriginalRange(MeanData, StdData, MyMatrix.Append_Two_Matrix_Yaxis(Ytr, Yte))
+                .Cast<double>().OrderBy(y => y).ToArray();
             Assert.Equal(targets.Select(y => Math.Round(y, 10)), restored.Select(y => Math.Round(y, 10)));
         }
 
