@@ -268,12 +268,7 @@ namespace Lssvr_Program_Version1
         /// </summary>
         public static double Distance2Vector(double[,] a, double[,] b)
         {
-            double sum = 0;
-            for (int j = 0; j < a.GetLength(1); j++)
-            {
-                sum += (a[0, j] - b[0, j]) * (a[0, j] - b[0, j]);
-            }
-            return Math.Sqrt(sum);
+            return MyML.EuDist_Matrix(a, b);
         }
 
         /// <summary>
