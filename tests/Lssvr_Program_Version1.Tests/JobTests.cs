@@ -75,8 +75,9 @@ namespace Lssvr_Program_Version1.Tests
             MyML.CreateTrainTestData(3, 20, 18, 2, DataLoc, "D:/DataSet/", true, false);
 
             Assert.Equal(2, MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Xte.csv", 2, 3).GetLength(0));
-            double[] labels = MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Ytr.csv", 18, 1).Cast<double>()
-                .Concat(MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Yte.csv", 2, 1).Cast<double>()).ToArray();
+            Func<double[]> readLabels = () => MyMatrix.Append_Two_Matrix_Yaxis(MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Ytr.csv", 18, 1),
+                MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Yte.csv", 2, 1)).Cast<double>().OrderBy(label => label).ToArray();
+            double[] labels = readLabels();
             Assert.Equal(8, labels.Count(label => label == 0));
             Assert.Equal(12, labels.Count(label => label == 1));
             Assert.Equal(18, File.ReadAllLines("D:/DataSet/Xtr.csv").Length);
@@ -88,8 +89,7 @@ namespace Lssvr_Program_Version1.Tests
             MyMatrix.WriteMatrixToCsvFile(data, DataLoc);
             MyML.CreateTrainTestData(3, 20, 18, 2, DataLoc, "D:/DataSet/", false, true);
 
-            Assert.Equal(labels.OrderBy(label => label), MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Ytr.csv", 18, 1).Cast<double>()
-                .Concat(MyMatrix.GetMatrixFromCsvFile("D:/DataSet/Yte.csv", 2, 1).Cast<double>()).OrderBy(label => label));
+            Assert.Equal(labels, readLabels());
         }
 
         [Fact]
