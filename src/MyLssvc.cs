@@ -117,6 +117,10 @@ namespace Lssvr_Program_Version1
             double[,] Xtr2 = MyMatrix.CopyMatrixValue(Xtr);
             double[,] Xtr1 = MyMatrix.CopyMatrixValue(Xtr);
             double[,] Omega = ConstructGaussKernelMatrix(Xtr2, Xtr1, s);
+            // Omega_ij = y_i * y_j * K(x_i, x_j), to match the alpha_i * y_i that PredictLssvc uses.
+            for (int i = 0; i < NumbTraining; i++)
+                for (int j = 0; j < NumbTraining; j++)
+                    Omega[i, j] = Omega[i, j] * Ytr[i, 0] * Ytr[j, 0];
 
             double[,] OnedivGama = MyMatrix.MultiplyMatrixWithScalar(I, 1 / gama);
             double[,] Ztemp = MyMatrix.Add2Matrix(Omega, OnedivGama);

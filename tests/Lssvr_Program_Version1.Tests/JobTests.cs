@@ -53,6 +53,14 @@ namespace Lssvr_Program_Version1.Tests
             Assert.Equal("100", lines[1]);
             Assert.Equal("100", lines[testing + 1]);
             Assert.Equal("36", (double.Parse(lines[testing + 2]) + double.Parse(lines[testing + 3])).ToString());
+
+            // Four -1 then two 1 on a line, with a kernel wide enough to join neighbours: the model
+            // still gives each training row its own label.
+            double[,] Xtr = { { 0 }, { 1 }, { 2 }, { 3 }, { 4 }, { 5 } };
+            double[,] Ytr = { { -1 }, { -1 }, { -1 }, { -1 }, { 1 }, { 1 } };
+            double[,] Vtep = new double[6, 1], Ytep = new double[6, 1];
+            MyLssvc.PredictLssvc(MyLssvc.TrainLssvc(Xtr, Ytr, 10, 2), Xtr, ref Vtep, ref Ytep);
+            Assert.Equal(Ytr, Ytep);
         }
 
         [Fact]
