@@ -767,14 +767,15 @@ namespace Lssvr_Program_Version1
             int iter = 0;
 
             double[,] weight_best = new double[1, Dx + 1];
-            // The starting minimum is 10000, so any epoch whose training RMSE is below that value
-            // qualifies for weight_best.
+            // The starting minimum is 10000, so the first epoch whose training RMSE is below that
+            // value gives weight_best, and each later one only when its RMSE is lower still.
             double Min_rmse_tr = 10000;
 
             int MaxPochIter = 2; // Use in iteration for pochs
             int pochsIter = 0;
             while (pochsIter < MaxPochIter)
             {
+                iter = 0;
                 // Step 3.3: Un-randomly pick MaxIter examples from Xtr_bias and use LMS training
                 // algorithm in the slides to update weight. This step is for implemming batch-learning
                 // algorithm
@@ -808,9 +809,11 @@ namespace Lssvr_Program_Version1
                     }
                     // RMSE is computed over the predictions recorded during the pass, each of
                     // which was made before that row's own update.
-                    if (MyML.ComputeRmse(Ytr, Yp) < Min_rmse_tr)
+                    double rmse_tr = MyML.ComputeRmse(Ytr, Yp);
+                    if (rmse_tr < Min_rmse_tr)
                     {
-                        weight_best = weight;
+                        Min_rmse_tr = rmse_tr;
+                        weight_best = MyMatrix.CopyMatrixValue(weight);
                     }
                     iter += 1;
 

@@ -30,6 +30,12 @@ namespace Lssvr_Program_Version1.Tests
 
             double[,] weight = MyML.LinearPerceptronTrain(Xtr_bias, Ytr, 200, new Random(8));
             Assert.True(MyML.ComputeRmse(Ytr, MyML.LinearPerceptron_Batch_Predict(weight, Xtr_bias)) < 0.05);
+
+            // Inputs near 20 are too large for the learning rate, so each pass ends worse than the
+            // one before, and more passes still give the best, first pass's weights.
+            double[,] Xbig = MyML.AddBiasToXtr(Column(19, 20, 21));
+            Assert.Equal(MyML.LinearPerceptronTrain(Xbig, Column(39, 41, 43), 1, new Random(11)),
+                MyML.LinearPerceptronTrain(Xbig, Column(39, 41, 43), 5, new Random(11)));
         }
 
         [Fact]
