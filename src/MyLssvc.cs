@@ -47,10 +47,10 @@ namespace Lssvr_Program_Version1
             double[,] Xte = new double[TestSamplesSize, DimX];
             double[,] Yte = new double[TestSamplesSize, 1];
 
-            double[] MinVector = new double[DimX];
-            double[] MaxVector = new double[DimX];
+            double[] MeanVector = new double[DimX];
+            double[] StdVector = new double[DimX];
 
-            MyML.CreateTrainTestDataSets_2Class(DataLoc, DimX, Nd, ref Xtr, ref Ytr, ref Xte, ref Yte, ref MinVector, ref MaxVector);
+            MyML.CreateTrainTestDataSets_2Class(DataLoc, DimX, Nd, ref Xtr, ref Ytr, ref Xte, ref Yte, ref MeanVector, ref StdVector);
 
             LssvcModelStruct LssvcModel = TrainLssvc(Xtr, Ytr, Gama, Sigma);
 

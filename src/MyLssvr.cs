@@ -134,7 +134,7 @@ namespace Lssvr_Program_Version1
 
         /// <summary>
         /// Splits, trains, predicts, converts outputs back to the original range and returns six
-        /// measures. The min and max vectors get DimX + 1 entries, one more than the input columns,
+        /// measures. The mean and std vectors get DimX + 1 entries, one more than the input columns,
         /// and are used for that conversion.
         /// </summary>
         public static double[,] SingleRun_ModelEva(string DataLoc, int Nd, int DimX, double Gama, double Sigma, double TestRate)
@@ -151,9 +151,9 @@ namespace Lssvr_Program_Version1
             double[,] Ytr = new double[TrainSize, 1];
             double[,] Xte = new double[TestSize, DimX];
             double[,] Yte = new double[TestSize, 1];
-            double[] MinVector = new double[DimX + 1];
-            double[] MaxVector = new double[DimX + 1];
-            MyML.CreateRegTrainTestDataSetsVer2(DataLoc, DimX, Nd, ref Xtr, ref Ytr, ref Xte, ref Yte, ref MinVector, ref MaxVector, TestRate);
+            double[] MeanVector = new double[DimX + 1];
+            double[] StdVector = new double[DimX + 1];
+            MyML.CreateRegTrainTestDataSetsVer2(DataLoc, DimX, Nd, ref Xtr, ref Ytr, ref Xte, ref Yte, ref MeanVector, ref StdVector, TestRate);
 
 
 
@@ -169,11 +169,11 @@ namespace Lssvr_Program_Version1
             double[,] Ypre = PredictLssvr(LssvrModel, Xte);//Yhattest
 
             //5. Performance
-            Ytr = MyML.ConvertOutputToOriginalRange(MinVector, MaxVector, Ytr);
-            Yrc = MyML.ConvertOutputToOriginalRange(MinVector, MaxVector, Yrc);
+            Ytr = MyML.ConvertOutputToOriginalRange(MeanVector, StdVector, Ytr);
+            Yrc = MyML.ConvertOutputToOriginalRange(MeanVector, StdVector, Yrc);
 
-            Yte = MyML.ConvertOutputToOriginalRange(MinVector, MaxVector, Yte);
-            Ypre = MyML.ConvertOutputToOriginalRange(MinVector, MaxVector, Ypre);
+            Yte = MyML.ConvertOutputToOriginalRange(MeanVector, StdVector, Yte);
+            Ypre = MyML.ConvertOutputToOriginalRange(MeanVector, StdVector, Ypre);
 
             // The actual value goes in the first column and the prediction in the second.
             MyMatrix.WriteMatrixToCsvFile(MyMatrix.Append_Two_Matrix_Xaxis(Ytr, Yrc), "D:/DataSet/TrainResult.csv");
