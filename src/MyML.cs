@@ -1280,31 +1280,31 @@ namespace Lssvr_Program_Version1
         {
 
 
-            // Step 1: Find the mean Yhat of Data_Y
-            double Yhat2 = 0;
+            // Step 1: Find the mean Ymean of Data_Y
+            double Ysum = 0;
             for (int i = 0; i < Data_Y.GetLength(0); i++)
             {
-                Yhat2 += Data_Y[i, 0];
+                Ysum += Data_Y[i, 0];
             }
             // The average is taken over Data_Y, the actual values, which is the first argument.
-            double Yhat = Yhat2 / Data_Y.GetLength(0);
+            double Ymean = Ysum / Data_Y.GetLength(0);
 
             //Step 2: Find total sum of squares
-            double SumNumerator = 0;
-            for (int i = 0; i < Data_Y.GetLength(0); i++)
-            {
-                SumNumerator += Math.Pow(Data_Y[i, 0] - Yhat, 2);
-            }
-
-            //Step 3: Find residual sum of squares
             double Denominator = 0;
             for (int i = 0; i < Data_Y.GetLength(0); i++)
             {
-                Denominator += Math.Pow(Data_Y[i, 0] - Y_O[i, 0], 2);
+                Denominator += Math.Pow(Data_Y[i, 0] - Ymean, 2);
+            }
+
+            //Step 3: Find residual sum of squares
+            double Numerator = 0;
+            for (int i = 0; i < Data_Y.GetLength(0); i++)
+            {
+                Numerator += Math.Pow(Data_Y[i, 0] - Y_O[i, 0], 2);
             }
 
             // Step 4: return calculated value
-            return (1 - (Denominator / SumNumerator));
+            return (1 - (Numerator / Denominator));
 
 
         }
