@@ -34,8 +34,6 @@ namespace Lssvr_Program_Version1
             double Sigma = 0.2;
             MyMatrix.GetMatrixFromCsvFile(DataLoc, Nd, DimX + 1);
 
-            double[,] DataMatrix = new double[Nd, DimX + 1];
-
             double TrainingTestingDivisionRate = 0.9;
             // With Nd = 360 and rate 0.9 this gives 324 training and 36 test rows. Convert.ToInt16
             // rounds to nearest and throws OverflowException above 32767.
@@ -55,17 +53,17 @@ namespace Lssvr_Program_Version1
             LssvcModelStruct LssvcModel = TrainLssvc(Xtr, Ytr, Gama, Sigma);
 
             int numberSample = Xtr.GetLength(0);
-            double[,] vtep = new double[numberSample, 1];
+            double[,] vtrp = new double[numberSample, 1];
             double[,] Yhatval = new double[numberSample, 1];
-            PredictLssvc(LssvcModel, Xtr, ref vtep, ref Yhatval);
+            PredictLssvc(LssvcModel, Xtr, ref vtrp, ref Yhatval);
 
-            int numbTestSamPle = Xte.GetLength(0);
-            double[,] vtePte = new double[numbTestSamPle, 1];
-            double[,] YhattestI = new double[numbTestSamPle, 1];
-            PredictLssvc(LssvcModel, Xte, ref vtePte, ref YhattestI);
+            int numberTestSample = Xte.GetLength(0);
+            double[,] vtep = new double[numberTestSample, 1];
+            double[,] Yhattest = new double[numberTestSample, 1];
+            PredictLssvc(LssvcModel, Xte, ref vtep, ref Yhattest);
 
             double[,] TrainingPerfIndices = MyML.TwoClassPerformance(Ytr, Yhatval, -1, 1);
-            double[,] TestingPerfIndices = MyML.TwoClassPerformance(Yte, YhattestI, -1, 1);
+            double[,] TestingPerfIndices = MyML.TwoClassPerformance(Yte, Yhattest, -1, 1);
 
             Console.WriteLine("TrainingPerfIndices");
             MyMatrix.PrintMatrix(TrainingPerfIndices);
