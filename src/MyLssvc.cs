@@ -112,9 +112,7 @@ namespace Lssvr_Program_Version1
         {
             int NumbTraining = Xtr.GetLength(0);
             double[,] I = MyMatrix.CreateEyeMatrix(NumbTraining);
-            double[,] Xtr2 = MyMatrix.CopyMatrixValue(Xtr);
-            double[,] Xtr1 = MyMatrix.CopyMatrixValue(Xtr);
-            double[,] Omega = ConstructGaussKernelMatrix(Xtr2, Xtr1, s);
+            double[,] Omega = ConstructGaussKernelMatrix(Xtr, Xtr, s);
             // Omega_ij = y_i * y_j * K(x_i, x_j), to match the alpha_i * y_i that PredictLssvc uses.
             for (int i = 0; i < NumbTraining; i++)
                 for (int j = 0; j < NumbTraining; j++)

@@ -241,12 +241,10 @@ namespace Lssvr_Program_Version1
         {
             int NumberTrainingSample = Xtr.GetLength(0);
             double[,] I = MyMatrix.CreateEyeMatrix(NumberTrainingSample);
-            double[,] Xtr2 = MyMatrix.CopyMatrixValue(Xtr);
-            double[,] Xtr1 = MyMatrix.CopyMatrixValue(Xtr);
-            double[,] Omega = MyLssvc.ConstructGaussKernelMatrix(Xtr2, Xtr1, Sigma);
+            double[,] Omega = MyLssvc.ConstructGaussKernelMatrix(Xtr, Xtr, Sigma);
 
             double[,] OnedivGama = MyMatrix.MultiplyMatrixWithScalar(I, 1 / Gama);
-            double[,] Ztemp2 = MyMatrix.Add2Matrix(Omega, OnedivGama);
+            double[,] Ztemp = MyMatrix.Add2Matrix(Omega, OnedivGama);
             double[,] Coefficientrow = new double[1, NumberTrainingSample + 1]; // Assume that N =4, then Range is from 0, 1,2,3,4
             for (int i = 0; i < NumberTrainingSample + 1; i++)
             {
@@ -258,7 +256,7 @@ namespace Lssvr_Program_Version1
 
             }
 
-            double[,] Zcofficient = MyMatrix.Append_Two_Matrix_Xaxis(MyMatrix.GenerateOnesMatrix(NumberTrainingSample,1), Ztemp2);
+            double[,] Zcofficient = MyMatrix.Append_Two_Matrix_Xaxis(MyMatrix.GenerateOnesMatrix(NumberTrainingSample,1), Ztemp);
             double[,] Zinv = MyMatrix.Append_Two_Matrix_Yaxis(Coefficientrow, Zcofficient);
 
             double[,] Yco = new double[NumberTrainingSample + 1, 1];

@@ -720,7 +720,7 @@ namespace Lssvr_Program_Version1
                 }
             }
             // return distance from Sqrt(
-            return EuDist = Math.Sqrt(EuDist);
+            return Math.Sqrt(EuDist);
         }
         /// <summary>
         /// Train LMS algorithm
