@@ -64,8 +64,8 @@ namespace Lssvr_Program_Version1
             double[,] NormDataFile_C2 = new double[Sum_C2, Dx + 1];
 
 
-            int Temp1 = 0;
-            int Temp2 = 0;
+            int Row_C1 = 0;
+            int Row_C2 = 0;
             // The copy keeps the original row order within each class. Rows with other labels are
             // dropped.
             for (int i = 0; i < Nd; i++)
@@ -74,17 +74,17 @@ namespace Lssvr_Program_Version1
                 {
                     for (int j = 0; j < Dx + 1; j++)
                     {
-                        NormDataFile_C1[Temp1, j] = NormalizedData[i, j];
+                        NormDataFile_C1[Row_C1, j] = NormalizedData[i, j];
                     }
-                    Temp1 += 1;
+                    Row_C1 += 1;
                 }
                 if (NormalizedData_Y[i, 0] == PosLabel)
                 {
                     for (int j = 0; j < Dx + 1; j++)
                     {
-                        NormDataFile_C2[Temp2, j] = NormalizedData[i, j];
+                        NormDataFile_C2[Row_C2, j] = NormalizedData[i, j];
                     }
-                    Temp2 += 1;
+                    Row_C2 += 1;
                 }
             }
 
